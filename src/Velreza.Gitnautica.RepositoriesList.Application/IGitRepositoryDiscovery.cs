@@ -1,0 +1,8 @@
+using Velreza.Gitnautica.RepositoriesList.Domain;
+
+namespace Velreza.Gitnautica.RepositoriesList.Application;
+
+public interface IGitRepositoryDiscovery
+{
+    IAsyncEnumerable<RepositoryItem> DiscoverAsync(string rootPath, CancellationToken cancellationToken = default);
+}
