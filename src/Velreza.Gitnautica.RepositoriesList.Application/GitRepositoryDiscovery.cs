@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+using Velreza.Gitnautica.RepositoriesList.Domain;
+
+namespace Velreza.Gitnautica.RepositoriesList.Application;
+
+public sealed class GitRepositoryDiscovery : IGitRepositoryDiscovery
+{
+    public async IAsyncEnumerable<RepositoryItem> DiscoverAsync(
+        string rootPath,
+        [EnumeratorCancellation] CancellationToken cancellationToken = default)
+    {
+        foreach (var gitFolder in Directory.EnumerateDirectories(rootPath, ".git", SearchOption.AllDirectories))
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            yield return new RepositoryItem(Path.GetDirectoryName(gitFolder));
+        }
+    }
+}

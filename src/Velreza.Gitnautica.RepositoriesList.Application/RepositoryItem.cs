@@ -1,0 +1,3 @@
+namespace Velreza.Gitnautica.RepositoriesList.Domain;
+
+public sealed record RepositoryItem(string Path);
