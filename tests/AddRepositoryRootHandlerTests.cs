@@ -18,7 +18,6 @@ public sealed class AddRepositoryRootHandlerTests : IProgress<RepositoryItem>
         var handler = new AddRepositoryRootHandler(new GitRepositoryDiscovery());
 
         var result = await handler.ExecuteAsync(root, this);
-        Directory.Delete(root, true);
 
         Assert.IsNull(result.Failure);
         CollectionAssert.AreEquivalent(new[] { "a", "c" }, _reported);

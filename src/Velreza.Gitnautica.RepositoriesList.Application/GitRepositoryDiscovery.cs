@@ -9,7 +9,8 @@ public sealed class GitRepositoryDiscovery : IGitRepositoryDiscovery
         string rootPath,
         [EnumeratorCancellation] CancellationToken cancellationToken = default)
     {
-        foreach (var gitFolder in Directory.EnumerateDirectories(rootPath, ".git", SearchOption.AllDirectories))
+        Directory.GetFiles(rootPath);
+        foreach (var gitFolder in Directory.EnumerateDirectories(rootPath, ".git", new EnumerationOptions { RecurseSubdirectories = true, AttributesToSkip = 0 }))
         {
             cancellationToken.ThrowIfCancellationRequested();
             yield return new RepositoryItem(Path.GetDirectoryName(gitFolder));
